@@ -1,0 +1,17 @@
+using System.Text.Json.Serialization;
+using Elladex.Messaging;
+
+namespace Elladex.Messaging.TechMonitoring.Positions;
+
+[MessageType(5006)]
+public class GetLastProcessedPositionRequest
+{
+    [JsonPropertyName("company_id")]
+    public Guid CompanyId { get; set; }
+
+    /// <summary>
+    /// Both ids are non-nullable, so unset ones go out as Guid.Empty.
+    /// </summary>
+    [JsonPropertyName("technique_id")]
+    public Guid TechniqueId { get; set; }
+}
