@@ -5,7 +5,7 @@ using System.Text.Json.Serialization;
 /// <summary>
 /// Запрос на получение привязок мониторинга к внешним объектам.
 /// </summary>
-[MessageType(5025)]
+[MessageType(TechMonitoringMessageConstants.GetMonitoringBindingsRequestType)]
 public record GetMonitoringBindingsRequest
 {
     /// <summary>
@@ -124,7 +124,7 @@ public record MonitoringBindingDto
 /// <summary>
 /// Запрос на удаление привязки мониторинга.
 /// </summary>
-[MessageType(5027)]
+[MessageType(TechMonitoringMessageConstants.RemoveMonitoringBindingRequestType)]
 public record RemoveMonitoringBindingRequest
 {
     /// <summary>

@@ -6,7 +6,7 @@ namespace Elladex.Messaging.TechMonitoring.Events;
 /// <summary>
 /// Событие об обновлении агрегированной телеметрии машин за конкретный час и тип метрики.
 /// </summary>
-[MessageType(5029)]
+[MessageType(TechMonitoringMessageConstants.MachineryTelemetryUpdatedMessageType)]
 public record MachineryTelemetryUpdatedMessage
 {
     /// <summary>

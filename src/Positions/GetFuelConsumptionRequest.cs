@@ -3,7 +3,7 @@ using Elladex.Messaging;
 
 namespace Elladex.Messaging.TechMonitoring.Positions;
 
-[MessageType(5004)]
+[MessageType(TechMonitoringMessageConstants.GetFuelConsumptionRequestType)]
 public class GetFuelConsumptionRequest
 {
     [JsonPropertyName("company_id")]

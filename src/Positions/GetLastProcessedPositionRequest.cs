@@ -3,7 +3,7 @@ using Elladex.Messaging;
 
 namespace Elladex.Messaging.TechMonitoring.Positions;
 
-[MessageType(5006)]
+[MessageType(TechMonitoringMessageConstants.GetLastProcessedPositionRequestType)]
 public class GetLastProcessedPositionRequest
 {
     [JsonPropertyName("company_id")]

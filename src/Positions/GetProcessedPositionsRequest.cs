@@ -3,7 +3,7 @@ using Elladex.Messaging;
 
 namespace Elladex.Messaging.TechMonitoring.Positions;
 
-[MessageType(5003)]
+[MessageType(TechMonitoringMessageConstants.GetProcessedPositionsRequestType)]
 public class GetProcessedPositionsRequest
 {
     [JsonPropertyName("company_id")]

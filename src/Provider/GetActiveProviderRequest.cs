@@ -3,7 +3,7 @@ using Elladex.Messaging;
 
 namespace Elladex.Messaging.TechMonitoring.Provider;
 
-[MessageType(5007)]
+[MessageType(TechMonitoringMessageConstants.GetActiveProviderRequestType)]
 public class GetActiveProviderRequest
 {
     /// <summary>

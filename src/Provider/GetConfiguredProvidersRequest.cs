@@ -3,7 +3,7 @@ using Elladex.Messaging;
 
 namespace Elladex.Messaging.TechMonitoring.Provider;
 
-[MessageType(5024)]
+[MessageType(TechMonitoringMessageConstants.GetConfiguredProvidersRequestType)]
 public record GetConfiguredProvidersRequest
 {
     /// <summary>

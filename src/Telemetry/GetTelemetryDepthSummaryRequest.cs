@@ -7,7 +7,7 @@ namespace Elladex.Messaging.TechMonitoring.Telemetry;
 /// Changing any JsonPropertyName below breaks wire compatibility with existing senders and
 /// receivers, since fields are matched by these names.
 /// </summary>
-[MessageType(5028)]
+[MessageType(TechMonitoringMessageConstants.GetTelemetryDepthSummaryRequestType)]
 public record GetTelemetryDepthSummaryRequest
 {
     [JsonPropertyName("company_id")]
